@@ -214,7 +214,7 @@ namespace WFF_GenericHID_Test_Application
 
             try
             {
-                if (labelUsbStatus.Text == "Nepřipojeno")
+                if (labelUsbStatus.Text == "LTE-LIFT nepřipojen")
                 {
                     theReferenceUsbDevice.findTargetDevice();
                 }
