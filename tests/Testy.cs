@@ -43,7 +43,7 @@ namespace Testy
         static string Cas(DateTime cas) => cas.ToString("dd.MM.yyyy HH:mm:ss");
 
         // Nový obsah SEZNAM_VOLANI.txt a znovu načtený seznam.
-        static void Volani_(params string[] radky)
+        static void NastavVolani(params string[] radky)
         {
             File.WriteAllLines(Volani, radky);
             Prvek<Button>("btnNacistDbCisel").PerformClick();
@@ -85,7 +85,7 @@ namespace Testy
         {
             DateTime nyni = DateTime.Now;
             string f = "yyyy-MM-dd HH:mm:ss";
-            Volani_($"{Cislo1} | {nyni.AddHours(-1).ToString(f)}", $"{Cislo2} | {nyni.AddHours(-25).ToString(f)}", $"{Cislo4} | {nyni.AddHours(-1).ToString(f)}");
+            NastavVolani($"{Cislo1} | {nyni.AddHours(-1).ToString(f)}", $"{Cislo2} | {nyni.AddHours(-25).ToString(f)}", $"{Cislo4} | {nyni.AddHours(-1).ToString(f)}");
 
             Assert.Equal("2-OK", Stav(Cislo1));
             Assert.Equal(Color.PaleGreen, Radek(Cislo1).DefaultCellStyle.BackColor);
@@ -110,7 +110,7 @@ namespace Testy
         [Fact]
         public void Volat_ZapiseCisloSCasem_PrazdnePoleNic()
         {
-            Volani_();
+            NastavVolani();
             Prvek<TextBox>("tbSimulovaneVolani").Text = Cislo2;
             Klikni("btnSimulovaneVolani");
             Assert.Matches("^" + Regex.Escape(Cislo2) + @" \| \d{4}-\d\d-\d\d \d\d:\d\d:\d\d$", File.ReadAllText(Volani).Trim());
@@ -124,7 +124,7 @@ namespace Testy
         [Fact]
         public void Reset_ZapiseCasRadku()
         {
-            Volani_();
+            NastavVolani();
             var sloupec = Tabulka.Columns["SloupecResetovat"].Index;
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(Tabulka, new object[] { new DataGridViewCellEventArgs(sloupec, Radek(Cislo3).Index) });
@@ -135,7 +135,7 @@ namespace Testy
         [Fact]
         public void ZnovuNacist_NezdvojiRadkyAPonechaKontakty()
         {
-            Volani_($"{Cislo1} | {DateTime.Now:yyyy-MM-dd HH:mm:ss}");
+            NastavVolani($"{Cislo1} | {DateTime.Now:yyyy-MM-dd HH:mm:ss}");
             Klikni("btnNacistDbCisel");
             Assert.Equal(4, Tabulka.Rows.Count);
             Assert.Equal("2-OK", Stav(Cislo1));
@@ -144,7 +144,7 @@ namespace Testy
         [Fact]
         public void SimulovanyCas_PopisekZapisAVypnuteVyhodnoceni()
         {
-            Volani_();
+            NastavVolani();
             var zaskrtnuti = Prvek<CheckBox>("cbPouzitSimulovanyCas");
             var simulovany = Prvek<TextBox>("tbSimulovanyDatumCasHodnota");
             try
@@ -174,7 +174,7 @@ namespace Testy
         [Fact]
         public void Razeni_ZachovaBarvuPodleStavu()
         {
-            Volani_($"{Cislo2} | {DateTime.Now:yyyy-MM-dd HH:mm:ss}");
+            NastavVolani($"{Cislo2} | {DateTime.Now:yyyy-MM-dd HH:mm:ss}");
             foreach (DataGridViewRow radek in Tabulka.Rows) radek.DefaultCellStyle.BackColor = Color.White;
             Tabulka.Sort(Tabulka.Columns["SloupecTelCislo"], ListSortDirection.Descending);
             Assert.Equal(Cislo4, Tabulka.Rows[0].Cells[0].Value);
@@ -234,7 +234,7 @@ namespace Testy
         [Fact]
         public void LogUsb_ZpravyACasovaZnacka_VolaniZapiseKontakt()
         {
-            Volani_();
+            NastavVolani();
             var log = Prvek<TextBox>("tbLogUsb");
             var znacka = Prvek<CheckBox>("checkBox1");
             znacka.Checked = true;
