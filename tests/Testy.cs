@@ -46,7 +46,7 @@ namespace Testy
         static void NastavVolani(params string[] radky)
         {
             File.WriteAllLines(Volani, radky);
-            Prvek<Button>("btnNacistDbCisel").PerformClick();
+            Klikni("btnNacistDbCisel");
         }
 
         static void Klikni(string tlacitko) => Prvek<Button>(tlacitko).PerformClick();
