@@ -180,7 +180,7 @@ namespace WFF_GenericHID_Test_Application
 
                     if (checkBox1.Checked == true)          //pridat cas na zacatek zpravy
                     {
-                        string timed = System.DateTime.Now.ToString("hh:mm:ss");
+                        string timed = System.DateTime.Now.ToString("HH:mm:ss");
                         tbLogUsb.AppendText(timed);
                         tbLogUsb.AppendText("\r\n");
                     }
@@ -440,9 +440,9 @@ namespace WFF_GenericHID_Test_Application
 
         private void NactiDatabaziCisel()
         {
-            // The relative path is resolved against the working directory, not the program folder.
+            // Read from the program folder, whatever the working directory.
             // FileShare.ReadWrite lets the file be read while another program has it open.
-            using (FileStream fileStream = new FileStream("SEZNAM_CISEL.xlsx", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (FileStream fileStream = new FileStream(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SEZNAM_CISEL.xlsx"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             using (var wb = new XLWorkbook(fileStream))
             {
                 var ws = wb.Worksheet(1); // První list v sešitu

@@ -136,7 +136,10 @@ namespace Testy
         public void ZnovuNacist_NezdvojiRadkyAPonechaKontakty()
         {
             NastavVolani($"{Cislo1} | {DateTime.Now:yyyy-MM-dd HH:mm:ss}");
-            Klikni("btnNacistDbCisel");
+            // Seznam čísel se čte ze složky programu i při jiném pracovním adresáři.
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            try { Klikni("btnNacistDbCisel"); }
+            finally { Directory.SetCurrentDirectory(Slozka); }
             Assert.Equal(4, Tabulka.Rows.Count);
             Assert.Equal("2-OK", Stav(Cislo1));
         }
