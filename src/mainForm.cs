@@ -92,8 +92,8 @@ namespace WFF_GenericHID_Test_Application
             // NUL it copies.
             for (int i = 0; i < 8; i++)
             {
-                Jmeno[i] = RxBuffer[4 + i];
-                if (RxBuffer[4 + i] == 0) break;
+                Jmeno[i] = RxBuffer[USB_PKT_DATA0 + i];
+                if (RxBuffer[USB_PKT_DATA0 + i] == 0) break;
             }
 
             lbOperatorHodnota.Text = Encoding.Default.GetString(Jmeno);
@@ -115,7 +115,7 @@ namespace WFF_GenericHID_Test_Application
             // reply came back.
             for (int i = 0; i < 64; i++) RxBuffer[i] = 0;
 
-            RxBuffer[1] = 0;
+            RxBuffer[USB_PKT_PAR0] = 0;
 
             // Each tick alternates between two requests: the debug text on one pass and the status
             // on the next. Each reply therefore refreshes at half the timer rate.
@@ -128,8 +128,8 @@ namespace WFF_GenericHID_Test_Application
             {
                 // Byte 1 carries the pickup setting read from the spreadsheet. Only the exact text
                 // "1" sends 1. Anything else, including the initial "---", sends 0.
-                if (lbVyzvednoutHovorHodnota.Text == "1") RxBuffer[1] = 1;
-                else RxBuffer[1] = 0;
+                if (lbVyzvednoutHovorHodnota.Text == "1") RxBuffer[USB_PKT_PAR0] = 1;
+                else RxBuffer[USB_PKT_PAR0] = 0;
 
                 theReferenceUsbDevice.RdStatus(RxBuffer);
                 PrepinaniStatusu = 0;
@@ -140,12 +140,12 @@ namespace WFF_GenericHID_Test_Application
         {
             // Byte 0 of the reply says which command answered. Any other value falls through both
             // checks and nothing is shown.
-            if (RxBuffer[0] == USB_CMD_RDSTATUS)
+            if (RxBuffer[USB_PKT_CMD] == USB_CMD_RDSTATUS)
             {
                 AktualizujStatusListu();
             }
 
-            if (RxBuffer[0] == USB_CMD_RDDEBUG2)
+            if (RxBuffer[USB_PKT_CMD] == USB_CMD_RDDEBUG2)
             {
                 // A zero in byte 1 means the debug reply has no text, so nothing is logged.
                 if (RxBuffer[1] != 0)
